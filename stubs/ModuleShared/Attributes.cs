@@ -9,7 +9,7 @@ namespace ModuleShared
 	{
 		public string Name;
 
-		public WebSettingAttribute(string name, string description, bool advanced, string paramFieldName, string inputType, string tags, bool hidden, string placeholder, string suffix)
+		public WebSettingAttribute(string name, string description, bool advanced, string property, string inputType, string tags, bool hidden, string placeholder, string suffix)
 		{
 			Name = name;
 		}
@@ -21,7 +21,7 @@ namespace ModuleShared
 		public Type Type;
 		public string Method;
 
-		public StringSelectionSourceAttribute(Type type, string method, bool isFlagArgument, bool allowEmpty)
+		public StringSelectionSourceAttribute(Type type, string method, bool multiSelect, bool allowEmpty)
 		{
 			Type = type;
 			Method = method;
