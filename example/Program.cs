@@ -40,11 +40,20 @@ namespace MinecraftModule.Example
 					StringSelectionSourceAttribute source = field.GetCustomAttribute<StringSelectionSourceAttribute>();
 					if (source != null)
 					{
-						MethodInfo method = source.Type.GetMethod(source.Method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
-						Console.WriteLine($"\t\tchoices: {Show(method.Invoke(null, new object[] { module.settings, module.app }))}");
+						Console.WriteLine($"\t\tchoices: {Show(Choices(source, module.settings, module.app))}");
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// Calls a selection source as the host does: by name, private or not, with the whole
+		/// MCConfig and the application wrapper.
+		/// </summary>
+		public static object Choices(StringSelectionSourceAttribute source, MCConfig settings, IApplicationWrapper app)
+		{
+			MethodInfo method = source.Type.GetMethod(source.Method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+			return method.Invoke(null, new object[] { settings, app });
 		}
 
 		private static string Show(object value)
