@@ -4,9 +4,6 @@ namespace MinecraftModule
 	using System;
 	using ModuleShared;
 	using System.ComponentModel;
-	using System.Linq;
-	using System.IO;
-	using Newtonsoft.Json;
 
 	// Refrence for default and available setting values:
 	// https://minecraft.wiki/w/Server.properties#Bedrock_Edition
