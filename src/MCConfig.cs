@@ -124,9 +124,9 @@ namespace MinecraftModule
 				try
 				{
 					DirectoryInfo info = new DirectoryInfo(config.Minecraft.ServerPath);
-					list.AddRange((from d in info.EnumerateDirectories()
-								   where d.EnumerateFiles().Any((f) => f.Name == "level.dat")
-								   select d.Name));
+					list.AddRange(from d in info.EnumerateDirectories()
+								  where d.EnumerateFiles().Any((f) => f.Name == "level.dat")
+								  select d.Name);
 				}
 				catch (Exception e)
 				{
